@@ -100,7 +100,7 @@ namespace CineFrameCleaner
             // The trimmed text is read again so a path typed by hand is used as it stands.
             singleImgURL = TBXSingleImg.Text.Trim();
             Bitmap aImage = new Bitmap(singleImgURL);    
-            int lastBsl = singleImgURL.LastIndexOf("\\");
+            int lastBsl = singleImgURL.LastIndexOf(CineFrameCleaner.bSl);
             string imgName = singleImgURL.Substring(lastBsl);
             string destURL = smoothedImageFolder + imgName;
             ok = BlurSingleImage(aImage, destURL);

@@ -95,7 +95,7 @@ namespace CineFrameCleaner
         public static string theVersion = "V 1.6 20200730";
         public static string selLanguage = "EN";
         public static string sixZeros = "000000";
-        public static string bSl = @"\";
+        public static string bSl = Path.DirectorySeparatorChar.ToString();
         public static string dQ = "\"";
         public static string CRLF = "\r\n";
         public static bool mouseEvents = false;

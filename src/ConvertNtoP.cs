@@ -94,7 +94,7 @@ namespace CineFrameCleaner
             singleImgURL = TBXSingleImg.Text.Trim();
             Bitmap aImage = new Bitmap(singleImgURL);
             bool runStatus = false;
-            int lastBsl = singleImgURL.LastIndexOf(@"\");
+            int lastBsl = singleImgURL.LastIndexOf(CineFrameCleaner.bSl);
             string actUrl;
             // The name keeps its leading backslash and its original extension, even though the
             // data written is JPEG.

@@ -10,7 +10,7 @@ namespace CineFrameCleaner
 {
     public partial class CreateVideo : Form
     {
-        public static string bSl = "\\";
+        public static string bSl = Path.DirectorySeparatorChar.ToString();
         public static string lineFeed = Environment.NewLine;
         public LanguageConstants theConstants = CineFrameCleaner.theConstants;
 

@@ -9,7 +9,7 @@ namespace CineFrameCleaner
     {
         public string installationDir;
         public string iniParmPath;
-        public string bSl = Globals.bSl;
+        public string bSl = CineFrameCleaner.bSl;
         public string theParmString = "";
         public MessageBoxIcon theIcon = MessageBoxIcon.Asterisk;
 
@@ -55,7 +55,7 @@ namespace CineFrameCleaner
         {
             if (File.Exists(aIniParmPath) == false)
             {
-                SetINIParmS("version", Globals.theVersion);
+                SetINIParmS("version", CineFrameCleaner.theVersion);
 
                 SaveINIParms();
                 return;
@@ -80,7 +80,7 @@ namespace CineFrameCleaner
 
         public void ShowINIParms()
         {
-            MessageBox.Show(GetINIParmString(), Globals.theConstants.GetM(4), MessageBoxButtons.OK, theIcon);
+            MessageBox.Show(GetINIParmString(), CineFrameCleaner.theConstants.GetM(4), MessageBoxButtons.OK, theIcon);
         }
 
         public string GetINIParmString()
@@ -114,8 +114,8 @@ namespace CineFrameCleaner
             decimal returnDouble;
             returnDouble = 0;
 
-            // Parsed with the culture in Globals.invC.
-            returnDouble = Convert.ToDecimal(GetINIParmS(key).Trim(), Globals.invC);
+            // Parsed with the culture in CineFrameCleaner.invC.
+            returnDouble = Convert.ToDecimal(GetINIParmS(key).Trim(), CineFrameCleaner.invC);
 
             return returnDouble;
         }

@@ -268,5 +268,13 @@ namespace CineFrameCleaner
 
     }
 
+    /// <summary>
+    /// Indexes of the labels in LanguageConstants.C that are read by name.
+    /// </summary>
+    public enum CharConstnames { cHelpText = 49, cHelpFile = 50 }
 
+    /// <summary>
+    /// Indexes of the messages in LanguageConstants.M that are read by name.
+    /// </summary>
+    public enum MessageIndex { iErrorInNavigateHelp = 13 }
 }

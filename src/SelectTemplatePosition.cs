@@ -72,6 +72,7 @@ namespace CineFrameCleaner
         // definitions of public fields
         // ***********************************************************************
         public int x, y;      // coordinates with mouse click
+        public LanguageConstants theConstants = CineFrameCleaner.theConstants;
         public ResizeBicubic resizeFilter;
         /// <summary>
         /// Only the integer factor is used in this class; it must match the factor used to build

@@ -29,6 +29,8 @@ namespace CineFrameCleaner
     // definitions of public variables
     // ***********************************************************************
     public static TheFrame actInstance;
+    // Read when used: this frame is built before CineFrameCleaner sets its constants.
+    public LanguageConstants theConstants { get { return CineFrameCleaner.theConstants; } }
 
     /// <summary>
     /// A double quote, used to wrap the placeholder name put in the message when no file is given.
