@@ -1181,7 +1181,7 @@ namespace CineFrameCleaner
                 {
                     // The order matters. The damaged pixels are repaired and the frame is saved
                     // under its own name before SwitchFrame loads the next frame into activeFrame.
-                    activeFrame.actFrameOrg = ReplaceFromSource(activeFrame.prevFrameOrg, activeFrame.actFrameOrg, ref noPixelsReplaced);
+                    activeFrame.actFrameOrg = ReplaceFromSource(this.colorSourceImg == "P" ? activeFrame.prevFrameOrg : activeFrame.follFrameOrg, activeFrame.actFrameOrg, ref noPixelsReplaced);
                     string aMsg = theConstants.GetC(58);
                     aMsg = aMsg.Replace("&1", Convert.ToString(noPixelsReplaced).Trim());
                     aMsg = aMsg.Replace("&2", templSensitiv.ToString());
@@ -1224,7 +1224,7 @@ namespace CineFrameCleaner
             {
                 try
                 {
-                    activeFrame.actFrameOrg = ReplaceFromSource(activeFrame.follFrameOrg, activeFrame.actFrameOrg, ref noPixelsReplaced);
+                    activeFrame.actFrameOrg = ReplaceFromSource(this.colorSourceImg == "P" ? activeFrame.prevFrameOrg : activeFrame.follFrameOrg, activeFrame.actFrameOrg, ref noPixelsReplaced);
                     aMsg = theConstants.GetC(58);
                     aMsg = aMsg.Replace("&1", Convert.ToString(noPixelsReplaced).Trim());
                     aMsg = aMsg.Replace("&2", templSensitiv.ToString());
@@ -1419,6 +1419,8 @@ namespace CineFrameCleaner
             {
                 maxColDiffS = "60";
                 maxColDiffI = 60;
+                // Set before the message, as the text change runs this handler again and clears it.
+                this.TBXMaxCollDiff.Text = maxColDiffS;
                 this.TBXMessages.Text = theConstants.GetM(39);
             }
             theINITValues.SetINIParmS("maxColD", maxColDiffS);
@@ -1683,7 +1685,6 @@ namespace CineFrameCleaner
             int bytes_r = rectangleSA.Width * rectangleSA.Height*3;
             byte[] rgbValues_r = new byte[bytes_r];
             Marshal.Copy(ptrFirstPixel, rgbValues, 0, bytes);
-            compImage.UnlockBits(bmpDataComp);
        
             Rectangle templSmallRect = new Rectangle(0, 0, templWidth, templHeight);
             BitmapData templateDataSmall = template.LockBits(templSmallRect, ImageLockMode.ReadWrite, template.PixelFormat);
@@ -1692,7 +1693,6 @@ namespace CineFrameCleaner
             int bytesT = Math.Abs(stride2) * templHeight;
             byte[] rgbValuesT = new byte[bytesT];
             Marshal.Copy(ptrFirstPixel, rgbValues, 0, bytes);
-            template.UnlockBits(templateDataSmall);
             // The user's lower limit from the +/- buttons is read here. templSensitiv is then
             // reset to 0.99 for every call, so earlier runs do not carry over.
             savTS = templSensLD;
@@ -1714,6 +1714,9 @@ namespace CineFrameCleaner
                 }
                    templSensitiv -= 0.005f;
             }
+            // The bits stay locked until the search is done, as it reads them through Scan0.
+            compImage.UnlockBits(bmpDataComp);
+            template.UnlockBits(templateDataSmall);
             if (noMatches < 1)
             {
                 bestMatchRect.X = (compWidth / 2) - (templWidth / 2);
@@ -1999,7 +2002,7 @@ namespace CineFrameCleaner
                                  (trgPixel.G < gSum && gDiff > maxColDiffI) ||
                                  (trgPixel.B < bSum && bDiff > maxColDiffI)))
                             {
-                                trgBitmap.SetPixel(repX, repY, Color.FromArgb(rSum, gSum, bSum));
+                                trgBitmap.SetPixel(x, y, Color.FromArgb(rSum, gSum, bSum));
                                 noPixelsReplaced += 1;
                             }
                             // This second test catches bright specks. A pixel whose grey level
@@ -2009,7 +2012,7 @@ namespace CineFrameCleaner
                             // noPixelsReplaced.
                             if (((trgPixel.R + trgPixel.G + trgPixel.B) / 3) > minBrightnessI)
                             {
-                                trgBitmap.SetPixel(repX, repY, Color.FromArgb(rSum, gSum, bSum));
+                                trgBitmap.SetPixel(x, y, Color.FromArgb(rSum, gSum, bSum));
                                 noPixelsReplaced += 1;
                             }
                         }

@@ -127,6 +127,8 @@ namespace CineFrameCleaner
         // ---------------------------------------------------------------------------------
         private void BTNApply_Click(object sender, EventArgs e)
         {
+            // Ends the modal dialog before it is disposed, so its owner is enabled again.
+            this.DialogResult = DialogResult.OK;
             ApplySetting();
             CloseForm();
         }
