@@ -1076,6 +1076,8 @@ namespace CineFrameCleaner
             string aDocStr = "";
             WebClient webClient = new WebClient();
             string aURL = " https://updates.example/home/produkte/Version.txt ";
+            // The INI key updateURL, when set, names another version document.
+            if (theINITValues.GetINIParmS("updateURL").Length > 0) { aURL = theINITValues.GetINIParmS("updateURL"); }
 
             int aV;
             int noEOL;
@@ -1098,19 +1100,19 @@ namespace CineFrameCleaner
             {
                 this.TBXMessages.Text = theConstants.GetM(18);
             }
-            else if (newVersion.Trim().CompareTo(theVersion.Trim()) < 0)
+            else if (newVersion.Trim().CompareTo(theVersion.Trim()) <= 0)
             {
-                this.TBXMessages.Text = theConstants.GetM(17) + newVersion.Trim();
+                this.TBXMessages.Text = theConstants.GetM(17) + theVersion.Trim();
             }
             else
             {
-                this.TBXMessages.Text = theConstants.GetM(16) + theVersion.Trim();
+                this.TBXMessages.Text = theConstants.GetM(16) + newVersion.Trim();
             }
         }
 
         private void HelpDocumentToolStripMenuItem_Click(object sender, System.EventArgs e)
         {         
-            HelpForm theHelpForm = new HelpForm(this, 500, installationFolder);
+            theHelpForm = new HelpForm(this, 500, installationFolder);
             theHelpForm.Show();
             theHelpForm.Size = hfSize;
             theHelpForm.Location = hfLocation;
