@@ -243,7 +243,7 @@ namespace CineFrameCleaner
             string h = "";
             string m = "";
             string s = "";
-            appId = theInstFolder + bSl + "FFMPEGbin" + bSl + "FFMPEG.exe ";
+            appId = theInstFolder + bSl + "FFMPEGbin" + bSl + "FFMPEG.exe";
             startFile = new FileInfo( appId );
             // The template is read when run is clicked, so a manual edit takes effect only if it
             // was applied first.
@@ -318,7 +318,8 @@ namespace CineFrameCleaner
 
         private void BTNExit_Click(object sender, EventArgs e)
         {
-            // Dispose closes and frees the form; no other shutdown step is run here.
+            // Ends the modal dialog before Dispose frees the form, so its owner is enabled again.
+            DialogResult = DialogResult.OK;
             Dispose();
         }
 
@@ -328,7 +329,7 @@ namespace CineFrameCleaner
         /// </summary>
         private void PlayVideo()
         {
-            string appId = theInstFolder + bSl + "FFMPEGbin" + bSl + "FFPLAY.exe ";
+            string appId = theInstFolder + bSl + "FFMPEGbin" + bSl + "FFPLAY.exe";
             string parameters = "";
             FileInfo startFile = new FileInfo( appId );
             videoFileS = TBXVideoOutputDir.Text.Trim() + projId + subDir + "S." + videoType;
@@ -389,7 +390,7 @@ namespace CineFrameCleaner
             string h = "";
             string m = "";
             string s = "";
-            appId = theInstFolder + bSl + "FFMPEGbin" + bSl + "FFMPEG.exe ";
+            appId = theInstFolder + bSl + "FFMPEGbin" + bSl + "FFMPEG.exe";
             videoFileS = TBXVideoOutputDir.Text.Trim() + projId + subDir + "S." + videoType;
             FileInfo startFile = new FileInfo(appId);
             FileInfo vidFileS = new FileInfo(videoFileS);
@@ -515,7 +516,7 @@ namespace CineFrameCleaner
         /// </summary>
         private void DoStabilize()
         {
-            appId = theInstFolder + bSl + "Stabilize.bat ";
+            appId = theInstFolder + bSl + "Stabilize.bat";
             
             Process Prog = new Process();
             Prog.StartInfo.FileName = appId;
@@ -547,16 +548,16 @@ namespace CineFrameCleaner
 
         /// <summary>
         /// Applies a hand-edited command. The output file is read as everything from the character
-        /// before the first ":" after the last "-r". This assumes the output path is the final
-        /// argument and starts with a drive letter, e.g. "... -r 25 D:\x\VIDEOS\ab.MP4" gives
-        /// "D:\x\VIDEOS\ab.MP4".
+        /// before the first volume separator (":" on Windows, "/" elsewhere) after the last "-r".
+        /// This assumes the output path is the final argument and is absolute, e.g. "... -r 25
+        /// D:\x\VIDEOS\ab.MP4" gives "D:\x\VIDEOS\ab.MP4".
         /// </summary>
         private void TBXCmdTempl_DoubleClick(object sender, EventArgs e)
         {
             TBXMessages.Text = theConstants.GetC(98) + oldArgs;
             stmtTemplate = TBXCmdTempl.Text;
             int li = stmtTemplate.LastIndexOf("-r");
-            int ei = stmtTemplate.IndexOf(":", li);
+            int ei = stmtTemplate.IndexOf(Path.VolumeSeparatorChar, li);
             videoFile = stmtTemplate.Substring(ei - 1).Trim();
         }
 
