@@ -2160,7 +2160,7 @@ namespace CineFrameCleaner
         private void smoothImageColorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.SetText("");
-            if (activeFrame.actFrameURL.Length < 0)
+            if (activeFrame.actFrameURL.Length < 1)
             {
                 this.SetText(theConstants.GetM(43));
                 this.FindStartFile("I");
@@ -2187,7 +2187,7 @@ namespace CineFrameCleaner
         private void convertToPositiveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.SetText("");
-            if (activeFrame.actFrameURL.Length < 0)
+            if (activeFrame.actFrameURL.Length < 1)
             {
                 this.SetText(theConstants.GetM(43));
                 this.FindStartFile("I");
