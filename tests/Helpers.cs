@@ -82,7 +82,6 @@ namespace CineFrameCleaner.Tests
         protected static void WithDialog(Action action, Action<Form> onDialog)
         {
             Timer timer = new Timer { Interval = 300 };
-            Form before = Form.ActiveForm;
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
