@@ -163,7 +163,7 @@ namespace CineFrameCleaner
             this.TBxJPGQual.TabIndex = 29;
             this.TBxJPGQual.Text = "90";
             this.TBxJPGQual.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.TBxJPGQual.TextChanged += new System.EventHandler(this.TBxJPGQual_TextChanged);
+            this.TBxJPGQual.Leave += new System.EventHandler(this.TBxJPGQual_Leave);
             // 
             // openFileDialogFC
             // 

@@ -596,7 +596,7 @@ namespace CineFrameCleaner
                             }
                             if (!(this.mousePositionSO.Y < activeFrame.actFrameOrg.Height))
                             {
-                                this.mousePositionEO.Y = activeFrame.actFrameOrg.Height - 1;
+                                this.mousePositionSO.Y = activeFrame.actFrameOrg.Height - 1;
                             }
             
                             this.aCleanAreaO.Width = this.mousePositionEO.X - this.mousePositionSO.X;
@@ -690,7 +690,7 @@ namespace CineFrameCleaner
             }
         }
 
-		private void TBxJPGQual_TextChanged(object sender, EventArgs e)
+		private void TBxJPGQual_Leave(object sender, EventArgs e)
 		{
             jpgQualityS = this.TBxJPGQual.Text.Trim();
             try
@@ -702,8 +702,9 @@ namespace CineFrameCleaner
                 this.TBXMessages.Text = theConstants.GetM(20);
                 return;
             }
-            // Values below 70 are reset to 80 and are not stored in the INI. Text that cannot be
-            // parsed leaves the previous quality in effect.
+            // Checked when the box is left, so a value can be typed digit by digit. Values below 70
+            // are reset to 80 and are not stored in the INI. Text that cannot be parsed leaves the
+            // previous quality in effect.
             if (jpgQuality < 70)
             {
                 jpgQuality = 80;
@@ -1009,8 +1010,16 @@ namespace CineFrameCleaner
                 }
                 else
                 {
-                    activeFrame.prevFrameOrg = Accord.Imaging.Image.FromFile(activeFrame.prevFrameURL);
-                    activeFrame.follFrameOrg = Accord.Imaging.Image.FromFile(activeFrame.follFrameURL);
+                    // At the first or last frame a neighbour file is missing; CreateFrames then
+                    // keeps the active frame in its place.
+                    if (activeFrame.FileExists(activeFrame.prevFrameURL))
+                    {
+                        activeFrame.prevFrameOrg = Accord.Imaging.Image.FromFile(activeFrame.prevFrameURL);
+                    }
+                    if (activeFrame.FileExists(activeFrame.follFrameURL))
+                    {
+                        activeFrame.follFrameOrg = Accord.Imaging.Image.FromFile(activeFrame.follFrameURL);
+                    }
                     BTNReplPrec.Enabled = true;
                     if (this.prevGr == null)
                     {
@@ -1035,8 +1044,8 @@ namespace CineFrameCleaner
                 }
             }
             FollowingFrame(false);
-            int aInd = activeFrame.actFrameURL.LastIndexOf(CineFrameCleaner.bSl);
-            actualImageFolder = activeFrame.actFrameURL.Substring(0, aInd) + CineFrameCleaner.bSl;
+            int aInd = activeFrame.actFrameURL.LastIndexOf(CineFrameCleaner.bSl) + 1;
+            actualImageFolder = activeFrame.actFrameURL.Substring(0, aInd);
             HandleMouseEventHandler(true);
 		}
      
@@ -1044,7 +1053,7 @@ namespace CineFrameCleaner
         {
             actGr = PBXActImg.CreateGraphics();
             prevGr = PBXPrevImg.CreateGraphics();
-            follGr = PBXPrevImg.CreateGraphics();
+            follGr = PBXFollImg.CreateGraphics();
             actGr.DrawImage(activeFrame.actFrameOrg, 0, 0, PBXActImg.Width, PBXActImg.Height);
             prevGr.DrawImage(activeFrame.prevFrameOrg, 0, 0, PBXPrevImg.Width, PBXPrevImg.Height);
             follGr.DrawImage(activeFrame.follFrameOrg, 0, 0, PBXFollImg.Width, PBXFollImg.Height);
@@ -1800,13 +1809,17 @@ namespace CineFrameCleaner
             {
                 theCompareImg = TheFrame.actInstance.follFrameOrg;
             }
+            // The Graphics of the last redraw are released before new ones are made.
+            actGr.Dispose();
+            prevGr.Dispose();
+            follGr.Dispose();
             actGr = this.PBXActImg.CreateGraphics();
             prevGr = this.PBXPrevImg.CreateGraphics();
             follGr = this.PBXFollImg.CreateGraphics();
             if (TheFrame.actInstance.actFrameURL.Length > 0 && this.activeFrame.actFrameOrg != null)
             {
                 actGr.DrawImage(TheFrame.actInstance.actFrameOrg, 0, 0, PBXActImg.Width, PBXActImg.Height);
-                if (bestFitRectO.X < 0 && bestFitRectO.X < 0)
+                if (bestFitRectO.X < 0 || bestFitRectO.Y < 0)
                 {
                 }
                 else
@@ -1953,13 +1966,13 @@ namespace CineFrameCleaner
                             // frame shift found by template matching. Example: x=500 with
                             // evalShiftCorner.X=4 reads source column 496.
                             repX = x - this.activeFrame.evalShiftCorner.X;
-                            // The minimum is 1, so repX-1 and repY-1 in the 3x3 read stay at 0 or
-                            // above.
+                            // The minimum is 1 and the maximum is the size less 2, so the 3x3 read
+                            // stays inside the source frame.
                             if (repX < 1)
                             {
                                 repX = 1;
                             }
-                            if (repX > srcBitmap.Width)
+                            if (repX > srcBitmap.Width - 2)
                             {
                                 repX = srcBitmap.Width - 2;
                             }
@@ -1968,7 +1981,7 @@ namespace CineFrameCleaner
                             {
                                 repY = 1;
                             }
-                            if (repY > srcBitmap.Height)
+                            if (repY > srcBitmap.Height - 2)
                             {
                                 repY = srcBitmap.Height - 2;
                             }

@@ -54,7 +54,8 @@ namespace CineFrameCleaner
 
             SetLabels();
             helpFileName = CineFrameCleaner.theConstants.GetC((int)CharConstnames.cHelpFile);
-            if (CineFrameCleaner.installationFolder.Contains ("bin"))
+            // The developer folder is used only when the installation folder has no help file.
+            if (CineFrameCleaner.installationFolder.Contains ("bin") && !File.Exists(theInstFolder + CineFrameCleaner.bSl + helpFileName))
             {
                 theHelpURL = "C:/Benutzer/DevUser/source/repos/FrameCleaner/" + helpFileName;
             } else

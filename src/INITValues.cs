@@ -113,9 +113,13 @@ namespace CineFrameCleaner
         {
             decimal returnDouble;
             returnDouble = 0;
+            string mString = GetINIParmS(key).Trim();
 
-            // Parsed with the culture in CineFrameCleaner.invC.
-            returnDouble = Convert.ToDecimal(GetINIParmS(key).Trim(), CineFrameCleaner.invC);
+            // A missing key gives 0; a value is parsed with the culture in CineFrameCleaner.invC.
+            if (mString.Length > 0)
+            {
+                returnDouble = Convert.ToDecimal(mString, CineFrameCleaner.invC);
+            }
 
             return returnDouble;
         }

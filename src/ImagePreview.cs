@@ -29,8 +29,8 @@ namespace CineFrameCleaner
         }
 
         /// <summary>
-        /// Lays out the boxes from aSize and fills them. The source box sits at x = 12 and the
-        /// compare box at aSize.Width + 24, which leaves a 12-pixel gap.
+        /// Lays out the boxes from aSize and fills them. The source box sits at x = 12, the compare
+        /// box at aSize.Width + 24 and the template box at 2 * aSize.Width + 36, 12 pixels apart.
         /// </summary>
         public void showImages(Point position, Size aSize, int diffAct, Bitmap srcImage, Bitmap cmpImage, Bitmap template)
         {
@@ -47,6 +47,9 @@ namespace CineFrameCleaner
             TBXPosition.Location = new Point(100, 35 + aSize.Height);
             LBLDiffAct.Location = new Point(aSize.Width + 24, 35 + aSize.Height);
             TBXDiffAct.Location = new Point(50 + aSize.Width + 24, 35 + aSize.Height);
+            PBXTemplate.Size = aSize;
+            PBXTemplate.Location = new Point(2 * aSize.Width + 36, 12);
+            linkLabel1.Location = new Point(2 * aSize.Width + 36, 20 + aSize.Height);
             // Keeps the button 110 pixels in from the window's right edge.
             BTNExit.Location = new Point(this.Size.Width - 110, 30 + aSize.Height);
             PBXSource.Image = srcImage;

@@ -133,8 +133,6 @@ namespace CineFrameCleaner
                 // empty.
                 M[5] = "Select the image library and the start image via the relevant " + CineFrameCleaner.dQ + "File Menu" + CineFrameCleaner.dQ + " items!";
                 M[6] = "First or last image of folder reached.";
-                // In English M[7] holds "not used", while in German M[7] is the "last image
-                // reached" text. M[6] therefore differs in meaning between the two blocks.
                 M[7] = "not used";
                 M[8] = "Actual image successfully saved in file ";
                 M[9] = "Image saving to file failed.";
@@ -224,7 +222,7 @@ namespace CineFrameCleaner
                 M[3] = "Ausgewähltes Bild ist : ";
                 M[4] = "CineFrame Cleaner INI Parameter";
                 M[5] = "Die Bilderbibliothek und das Startbild über die entsprechend " + CineFrameCleaner.dQ + "File Menu" + CineFrameCleaner.dQ + " Elemente auswählen !";
-                M[6] = "Erstes Bild des Ordners erreicht.";
+                M[6] = "Erstes oder letztes Bild des Ordners erreicht.";
                 M[7] = "Letztes Bild des Ordner erreicht.";
                 M[8] = "Aktuelles Bild erfolgreich gesichert in Datei ";
                 M[9] = "Sicherung in Datei fehlgeschlagen !";

@@ -5,7 +5,7 @@ namespace CineFrameCleaner
 {
   public partial class SelectLangDialog : Form
   {
-    public string selectedLanguage = "";
+    public string selectedLanguage = CineFrameCleaner.selLanguage;
 
     #region SelectLangDialogConstructor
     public SelectLangDialog()
@@ -57,8 +57,7 @@ namespace CineFrameCleaner
     #region EventHandler
     private void BtnReturn_Click(object sender, EventArgs e)
     {
-      // With no checkbox clicked, selectedLanguage is still empty: SetConstants is skipped but the
-      // main window still refreshes its texts.
+      // With no checkbox clicked, selectedLanguage is still the language in use, which is set again.
       CineFrameCleaner.selLanguage = selectedLanguage.Trim();
       if (selectedLanguage.Trim ().Length != 0)
         CineFrameCleaner.theConstants.SetConstants (selectedLanguage);
@@ -71,10 +70,10 @@ namespace CineFrameCleaner
     private void CbxEnglish_Click(object sender, EventArgs e) 
       {
       // Click fires after Checked has already toggled, so unchecking a box leaves selectedLanguage
-      // unchanged.
+      // unchanged. The language in use stays in selLanguage until return is clicked.
       if (cBxEnglish.Checked == true)
         {
-        CineFrameCleaner.selLanguage = selectedLanguage;
+        CineFrameCleaner.selLanguage = CineFrameCleaner.theConstants.theLanguage;
         selectedLanguage = "EN";
         // Clearing the other box keeps at most one language checked.
         cBxGerman.Checked = false;
@@ -84,7 +83,7 @@ namespace CineFrameCleaner
       {
       if (cBxGerman.Checked == true)
         {
-        CineFrameCleaner.selLanguage = selectedLanguage;
+        CineFrameCleaner.selLanguage = CineFrameCleaner.theConstants.theLanguage;
         selectedLanguage = "DE";
         cBxEnglish.Checked = false;
         }

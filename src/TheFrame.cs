@@ -107,6 +107,14 @@ namespace CineFrameCleaner
       }
       else
       {
+        // The bitmaps loaded before are released; a neighbour may share the active frame's bitmap.
+        foreach (Bitmap aBitmap in new Bitmap[] { actFrameOrg, actFrameOrgSaved, prevFrameOrg, follFrameOrg })
+        {
+          if (aBitmap != null)
+          {
+            aBitmap.Dispose();
+          }
+        }
         actFrameOrg = null;
 
         // create the frame for the frame under check original image
@@ -181,9 +189,7 @@ namespace CineFrameCleaner
           catch (Exception)
           {
             actFrameOrg = null;
-            // The failure path clears prevFrameRes, not prevFrameOrg, so a neighbour loaded
-            // earlier stays set.
-            prevFrameRes = null;
+            prevFrameOrg = null;
             follFrameOrg = null;
             exceptionOccured = true;
           }
@@ -192,7 +198,7 @@ namespace CineFrameCleaner
         {
           exceptionOccured = true;
           actFrameOrg = null;
-          prevFrameRes = null;
+          prevFrameOrg = null;
           follFrameOrg = null;
         }
       }

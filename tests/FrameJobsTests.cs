@@ -40,6 +40,24 @@ namespace CineFrameCleaner.Tests
         }
 
         [Fact]
+        public void NoStoredFrameOrTheLastFrameLeavesTheProgramRunning()
+        {
+            CineFrameCleaner main = NewMain();
+            WithDialog(() => Click(main, "BTNFindStartFile"), dialog => dialog.DialogResult = DialogResult.Cancel);
+            Assert.Contains(CineFrameCleaner.theConstants.GetM(28), main.TBXMessages.Text);
+            main.Dispose();
+
+            MakeFrames();
+            File.WriteAllText(Path.Combine(dir, "INIFile.txt"), "actURL=" + FramePath(5) + ";");
+            main = NewMain();
+            Click(main, "ContinueLastSessionTSMI");
+            Assert.Equal(FramePath(5), main.activeFrame.actFrameURL);
+            Assert.Same(main.activeFrame.actFrameOrg, main.activeFrame.follFrameOrg);
+            Assert.Contains(CineFrameCleaner.theConstants.GetM(6), main.TBXMessages.Text);
+            main.Dispose();
+        }
+
+        [Fact]
         public void FollowingFrameRepairsTheMarkedAreaFromThePrecedingFrame()
         {
             CineFrameCleaner main = ContinueOnFrame3();
@@ -182,12 +200,16 @@ namespace CineFrameCleaner.Tests
         {
             CineFrameCleaner main = NewMain();
             INITValues ini = CineFrameCleaner.theINITValues;
-            SetText(main, "TBxJPGQual", "abc");
+            Control quality = (Control)Get(main, "TBxJPGQual");
+            quality.Text = "abc";
+            Call(quality, "OnLeave", EventArgs.Empty);
             Assert.Equal(CineFrameCleaner.theConstants.GetM(20), main.TBXMessages.Text);
-            SetText(main, "TBxJPGQual", "50");
+            quality.Text = "50";
+            Call(quality, "OnLeave", EventArgs.Empty);
             Assert.Equal(CineFrameCleaner.theConstants.GetM(10), main.TBXMessages.Text);
-            Assert.Equal("80", Text(main, "TBxJPGQual"));
-            SetText(main, "TBxJPGQual", "95");
+            Assert.Equal("80", quality.Text);
+            quality.Text = "95";
+            Call(quality, "OnLeave", EventArgs.Empty);
             Assert.Equal(95L, main.jpgQuality);
             Assert.Equal("95", ini.GetINIParmS("jpgQuality"));
 

@@ -74,6 +74,7 @@ namespace CineFrameCleaner.Tests
         {
             CineFrameCleaner main = MainOnFrame1();
             SetText(main, "TBxJPGQual", "100");
+            Call(Get(main, "TBxJPGQual"), "OnLeave", EventArgs.Empty);
             Click(main, "convertToPositiveToolStripMenuItem");
             ConvertNtoP convert = ConvertNtoP.actInstance;
             SetText(convert, "TBXSingleImg", FramePath(2));

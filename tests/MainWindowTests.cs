@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -65,6 +66,7 @@ namespace CineFrameCleaner.Tests
             Assert.Equal("5", ini.GetINIParmS("b"));
             Assert.Equal("", ini.GetINIParmS("missing"));
             Assert.Equal(0, ini.GetINIParmI("missing"));
+            Assert.Equal(0m, ini.GetINIParmD("missing"));
             Assert.True(ini.GetINIParmB("missing"));
             ini.RemoveParm("b");
             Assert.Equal("a=1; c=x;", ini.GetINIParmString());
@@ -85,6 +87,19 @@ namespace CineFrameCleaner.Tests
             Assert.NotNull(CineFrameCleaner.theAboutDialog);
             Assert.NotSame(about, CineFrameCleaner.theAboutDialog);
             main.Terminate();
+        }
+
+        [Fact]
+        public void ImagePreviewPutsTheTemplateBesideTheCompareImage()
+        {
+            ImagePreview preview = new ImagePreview();
+            preview.showImages(Point.Empty, new Size(400, 300), 0, null, null, null);
+            Control compare = (Control)Get(preview, "PBXComp");
+            Assert.Equal(new Size(400, 300), preview.PBXTemplate.Size);
+            Assert.True(preview.PBXTemplate.Left > compare.Right);
+            Assert.True(preview.PBXTemplate.Right <= preview.ClientSize.Width);
+            Assert.Equal(preview.PBXTemplate.Left, ((Control)Get(preview, "linkLabel1")).Left);
+            preview.Dispose();
         }
 
         [Fact]
