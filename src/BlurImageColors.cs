@@ -104,6 +104,7 @@ namespace CineFrameCleaner
             string imgName = singleImgURL.Substring(lastBsl);
             string destURL = smoothedImageFolder + imgName;
             ok = BlurSingleImage(aImage, destURL);
+            aImage.Dispose();
             if (ok)
             {
                 TBXMessages.Text = theConstants.GetC(119) + destURL;
@@ -154,9 +155,11 @@ namespace CineFrameCleaner
             bool isOK = false;
             try
             {
-                Bitmap dstImage = filter.Apply(aBitmap);
-                // The JPEG quality is read from the parent's setting each time an image is saved.
-                SaveAsJPGImage(dstImage, aURL, CineFrameCleaner.actInstance.jpgQuality);
+                using (Bitmap dstImage = filter.Apply(aBitmap))
+                {
+                    // The JPEG quality is read from the parent's setting each time an image is saved.
+                    SaveAsJPGImage(dstImage, aURL, CineFrameCleaner.actInstance.jpgQuality);
+                }
 
                 TBXMessages.Text = theConstants.GetC(119) + aURL;
                 isOK = true;
@@ -177,6 +180,7 @@ namespace CineFrameCleaner
             string destURL;
             string imgCounter;
             int actNumber = 0;
+            bool allSaved = true;
 
             // Extract the url and start and end number from the user entered firstImgURL, but no calculation here
             firstImgURL = TBXFirstImg.Text.Trim();
@@ -193,14 +197,30 @@ namespace CineFrameCleaner
 
                 // This call also sets srcURL, so it must run before the Bitmap below is opened.
                 destURL = generateBluredURL(imgCounter);
+                // A number missing from the sequence is skipped.
+                if (!File.Exists(srcURL))
+                {
+                    continue;
+                }
                 aImage = new Bitmap(srcURL);             
-                BlurSingleImage(aImage, destURL);   
-                
-                TBXMessages.Text = (outMessage + destURL);             
+                // The message of the first failed image stays in the message box.
+                if (!BlurSingleImage(aImage, destURL))
+                {
+                    allSaved = false;
+                }
+                aImage.Dispose();
+                if (allSaved)
+                {
+                    TBXMessages.Text = (outMessage + destURL);             
+                }
             }
             // This message replaces the per-frame text once the loop has covered startNumber
-            // through endNumber. The loop does not run when endNumber is below startNumber.
-            TBXMessages.Text = theConstants.GetM(41) + "  " + lastImgURL;
+            // through endNumber, when every image was saved. The loop does not run when endNumber
+            // is below startNumber.
+            if (allSaved)
+            {
+                TBXMessages.Text = theConstants.GetM(41) + "  " + lastImgURL;
+            }
         }
 
         private void BTNExit_Click(object sender, EventArgs e)
@@ -251,8 +271,8 @@ namespace CineFrameCleaner
         }
 
         /// <summary>
-        /// Exceptions from encoding or writing are caught here and shown in the message box, not
-        /// passed to the caller.
+        /// Exceptions from encoding or writing are shown in the message box and passed on to the
+        /// caller.
         /// </summary>
         public void SaveAsJPGImage(Bitmap aImage, string theURL, long quality)
         {
@@ -270,6 +290,7 @@ namespace CineFrameCleaner
             catch (Exception ex)
             {
                 TBXMessages.Text = ex.ToString();
+                throw;
             }
         }
 
@@ -293,7 +314,9 @@ namespace CineFrameCleaner
                 startInfo.CreateNoWindow = false;
                 startInfo.UseShellExecute = false;
                 startInfo.FileName = imgViewer;
-                startInfo.Arguments = actInstance.smoothedImageFolder;
+                // Quoted, as the folder may contain spaces; the trailing backslash is trimmed so it
+                // cannot escape the closing quote.
+                startInfo.Arguments = "\"" + actInstance.smoothedImageFolder.TrimEnd('\\') + "\"";
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 try
                 {

@@ -107,6 +107,7 @@ namespace CineFrameCleaner
                 TBXMessages.Text = theConstants.GetC(119) + actUrl;
                 SaveAsJPGImage(aImage, actUrl, CineFrameCleaner.actInstance.jpgQuality);
             }
+            aImage.Dispose();
         }
 
         /// <summary>
@@ -125,18 +126,24 @@ namespace CineFrameCleaner
 
                 try
                 {
-                    // Only 24bpp is treated as 3 bytes per pixel. Every other format is walked as
-                    // 4 bytes per pixel, and the fourth (alpha) byte is never touched.
+                    // 24bpp is treated as 3 bytes per pixel and 32bpp as 4, whose fourth (alpha)
+                    // byte is never touched. Every other format (1, 8 or 16 bit grey, 48 bit
+                    // colour) is walked byte by byte over the bytes that hold a row's pixels.
                     int bytesPerPixel = 0;
+                    int bitsPerPixel = Image.GetPixelFormatSize(singleImg.PixelFormat);
 
                     byte* ptrFirstPixel = (byte*)(void*)bitmapData.Scan0;
                     if (singleImg.PixelFormat == PixelFormat.Format24bppRgb)
                     {
                         bytesPerPixel = 3;
                     }
-                    else
+                    else if (bitsPerPixel == 32)
                     {
                         bytesPerPixel = 4;
+                    }
+                    else
+                    {
+                        bytesPerPixel = 1;
                     }
 
                     // Rows are addressed through Stride, not Width * bytesPerPixel, because each
@@ -144,6 +151,10 @@ namespace CineFrameCleaner
                     int stride = bitmapData.Stride;
                     int heightInPixelsIn = singleImg.Height;
                     int widthInBytesIn = singleImg.Width;
+                    if (bytesPerPixel == 1)
+                    {
+                        widthInBytesIn = (singleImg.Width * bitsPerPixel + 7) / 8;
+                    }
 
                     for (int y = 0; y < heightInPixelsIn; y++)
                     {
@@ -155,9 +166,10 @@ namespace CineFrameCleaner
 
                             // Each channel becomes 255 minus itself, so 30 turns into 225.
                             // Applying the same step twice restores the frame.
-                            ptrFirstPixel[pos + 2] = (byte)(255 - ptrFirstPixel[pos + 2]);
-                            ptrFirstPixel[pos + 1] = (byte)(255 - ptrFirstPixel[pos + 1]);
-                            ptrFirstPixel[pos + 0] = (byte)(255 - ptrFirstPixel[pos + 0]);
+                            for (int c = Math.Min(bytesPerPixel, 3) - 1; c >= 0; c--)
+                            {
+                                ptrFirstPixel[pos + c] = (byte)(255 - ptrFirstPixel[pos + c]);
+                            }
                         }
                     }
                     run = true;
@@ -214,9 +226,9 @@ namespace CineFrameCleaner
 
         /// <summary>
         /// Save errors go to the message box instead of being thrown, so a batch run continues past
-        /// a failed save.
+        /// a failed save. The result tells whether the image was saved.
         /// </summary>
-        public void SaveAsJPGImage(Bitmap aImage, string theURL, long quality)
+        public bool SaveAsJPGImage(Bitmap aImage, string theURL, long quality)
         {
             try
             {
@@ -230,7 +242,9 @@ namespace CineFrameCleaner
             catch (Exception f)
             {
                 TBXMessages.Text = f.ToString();
+                return false;
             }
+            return true;
         }
 
         private void TBXFirstImg_TextChanged(object sender, EventArgs e)
@@ -285,6 +299,7 @@ namespace CineFrameCleaner
             string blurURL;
             string imgNumber;
             int aLoop = 0;
+            bool allSaved = true;
 
             // Reread here because the fields may be stale if the boxes were never edited.
             firstImgURL = TBXFirstImg.Text.Trim();
@@ -299,13 +314,29 @@ namespace CineFrameCleaner
                 imgNumber = "000000" + Convert.ToString(aLoop).Trim();
                 imgNumber = imgNumber.Substring(imgNumber.Length - 6);
                 blurURL = generateConvURL(imgNumber);
+                // A number missing from the sequence is skipped.
+                if (!File.Exists(srcURL))
+                {
+                    continue;
+                }
                 aImage = new Bitmap(srcURL);
 
                 ConvertImage(ref aImage, blurURL);
-                SaveAsJPGImage(aImage, blurURL, CineFrameCleaner.actInstance.jpgQuality);
-                TBXMessages.Text = theMessage + blurURL;
+                // The text of the first failed save stays in the message box.
+                if (!SaveAsJPGImage(aImage, blurURL, CineFrameCleaner.actInstance.jpgQuality))
+                {
+                    allSaved = false;
+                }
+                aImage.Dispose();
+                if (allSaved)
+                {
+                    TBXMessages.Text = theMessage + blurURL;
+                }
             }
-            TBXMessages.Text = theConstants.GetM(44) + "  " + lastImgURL;
+            if (allSaved)
+            {
+                TBXMessages.Text = theConstants.GetM(44) + "  " + lastImgURL;
+            }
         }
 
         /// <summary>

@@ -120,19 +120,20 @@ namespace CineFrameCleaner
         /// <summary>
         /// Builds the encoder arguments from the current field values. The -r before -i sets the
         /// input frame rate and the -r after it sets the output rate. Example: "-y -r 18 -i
-        /// &lt;dir&gt;\&lt;projId&gt;&lt;subDir&gt;%06d.png -r 25
-        /// &lt;videoDir&gt;&lt;projId&gt;&lt;subDir&gt;.MP4". This runs only from the constructor
+        /// "&lt;dir&gt;\&lt;projId&gt;&lt;subDir&gt;%06d.png" -r 25
+        /// "&lt;videoDir&gt;&lt;projId&gt;&lt;subDir&gt;.MP4"", the paths quoted as they may
+        /// contain spaces. This runs only from the constructor
         /// and on a type change, so edits to the rate or pattern fields apply only then.
         /// </summary>
         private void SetTemplateText()
         {
             stmtTemplate = " -r " + TBXInputFrameRate.Text.Trim()
-                            + " -i " + TBXSrcImgDir.Text.Trim()
+                            + " -i " + dQ + TBXSrcImgDir.Text.Trim()
                             + bSl + projId + subDir.Trim()
                             + TBXNbrSceme.Text.Trim()
-                            + "." + imgType
+                            + "." + imgType + dQ
                             + " -r " + TBXOutputFrameRate.Text.Trim()
-                            + " " + videoFile;
+                            + " " + dQ + videoFile + dQ;
             // -y lets the encoder overwrite an existing file instead of stopping to ask.
             if ( CBXRemove.Checked )
             {
@@ -218,6 +219,11 @@ namespace CineFrameCleaner
         {
             string imgURL = "";
             imgURL = FindFolder();
+            // File names are joined to this folder without a separator, so it ends with one.
+            if (imgURL.Length > 0 && !imgURL.EndsWith(bSl))
+            {
+                imgURL = imgURL + bSl;
+            }
             TBXVideoOutputDir.Text = imgURL;
         }
 
@@ -264,6 +270,7 @@ namespace CineFrameCleaner
                     // WaitForExit blocks the UI thread until encoding ends, so the form does not
                     // respond during the run.
                     exeProcess.WaitForExit();
+                    exeProcess.Dispose();
                     Thread.Sleep(1000);
                     // The stabilise button is enabled here only when the high option is checked.
                     if ( CBXStabilizeHigh.Checked )
@@ -324,8 +331,8 @@ namespace CineFrameCleaner
         }
 
         /// <summary>
-        /// Plays the stabilised file name whenever one is set, otherwise videoFile, in a separate
-        /// player window that is not awaited.
+        /// Plays the stabilised file when it exists, otherwise videoFile, in a separate player
+        /// window that is not awaited.
         /// </summary>
         private void PlayVideo()
         {
@@ -335,7 +342,7 @@ namespace CineFrameCleaner
             videoFileS = TBXVideoOutputDir.Text.Trim() + projId + subDir + "S." + videoType;
             FileInfo vidFileS = new FileInfo( videoFile );
             parameters = videoFile;
-            if ( videoFileS.Length > 0 )
+            if ( File.Exists( videoFileS ) )
             {
                 vidFileS = new FileInfo(videoFileS);
                 parameters = videoFileS;
@@ -344,7 +351,7 @@ namespace CineFrameCleaner
             {
                 VideoLan = new ProcessStartInfo();
                 VideoLan.FileName = appId;
-                VideoLan.Arguments = parameters;
+                VideoLan.Arguments = dQ + parameters + dQ;
                 VideoLan.CreateNoWindow = false;
                 VideoLan.UseShellExecute = true;
                 Process playVideoLAN = Process.Start(VideoLan);
@@ -450,7 +457,7 @@ namespace CineFrameCleaner
             bool standard = true;
             if (CBXStabilizeStandard.Checked)
             {
-                standard = false;
+                standard = true;
             }
             else
             {
@@ -548,17 +555,21 @@ namespace CineFrameCleaner
 
         /// <summary>
         /// Applies a hand-edited command. The output file is read as everything from the character
-        /// before the first volume separator (":" on Windows, "/" elsewhere) after the last "-r".
-        /// This assumes the output path is the final argument and is absolute, e.g. "... -r 25
-        /// D:\x\VIDEOS\ab.MP4" gives "D:\x\VIDEOS\ab.MP4".
+        /// before the first volume separator (":" on Windows, "/" elsewhere) after the last "-r",
+        /// without its quotes. This assumes the output path is the final argument and is absolute,
+        /// e.g. "... -r 25 "D:\x\VIDEOS\ab.MP4"" gives "D:\x\VIDEOS\ab.MP4". Without such a
+        /// path the output file stays as it was.
         /// </summary>
         private void TBXCmdTempl_DoubleClick(object sender, EventArgs e)
         {
             TBXMessages.Text = theConstants.GetC(98) + oldArgs;
             stmtTemplate = TBXCmdTempl.Text;
             int li = stmtTemplate.LastIndexOf("-r");
-            int ei = stmtTemplate.IndexOf(Path.VolumeSeparatorChar, li);
-            videoFile = stmtTemplate.Substring(ei - 1).Trim();
+            int ei = li < 0 ? -1 : stmtTemplate.IndexOf(Path.VolumeSeparatorChar, li);
+            if (ei > 0)
+            {
+                videoFile = stmtTemplate.Substring(ei - 1).Trim().Trim('"');
+            }
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -84,6 +85,50 @@ namespace CineFrameCleaner.Tests
                 Color c = Pattern(100 - 16, 100);
                 Assert.True(Near(converted.GetPixel(100, 100), Color.FromArgb(255 - c.R, 255 - c.G, 255 - c.B), 20));
             }
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ConvertImageInvertsAGreyImageByteByByte()
+        {
+            Bitmap grey = new Bitmap(64, 64, PixelFormat.Format8bppIndexed);
+            Rectangle all = new Rectangle(0, 0, 64, 64);
+            BitmapData data = grey.LockBits(all, ImageLockMode.WriteOnly, grey.PixelFormat);
+            byte[] before = new byte[data.Stride * 64];
+            for (int i = 0; i < before.Length; i++) before[i] = (byte)(i * 7);
+            Marshal.Copy(before, 0, data.Scan0, before.Length);
+            grey.UnlockBits(data);
+            Assert.True(ConvertNtoP.ConvertImage(ref grey, ""));
+            data = grey.LockBits(all, ImageLockMode.ReadOnly, grey.PixelFormat);
+            byte[] after = new byte[before.Length];
+            Marshal.Copy(data.Scan0, after, 0, after.Length);
+            grey.UnlockBits(data);
+            for (int i = 0; i < after.Length; i++) Assert.Equal(255 - before[i], after[i]);
+        }
+
+        [Fact]
+        public void BatchesSkipAMissingFrameAndKeepTheMessageOfAFailedSave()
+        {
+            CineFrameCleaner main = MainOnFrame1();
+            File.Delete(FramePath(2));
+            // A folder in place of an output file makes its save fail.
+            Click(main, "smoothImageColorsToolStripMenuItem");
+            BlurImageColors smooth = BlurImageColors.actInstance;
+            Directory.CreateDirectory(B("IT730000003.JPG"));
+            SetText(smooth, "TBXFirstImg", FramePath(1));
+            SetText(smooth, "TBXLastImg", FramePath(3));
+            Click(smooth, "BTNBlurAll");
+            Assert.True(File.Exists(B("IT730000001.JPG")));
+            Assert.StartsWith(CineFrameCleaner.theConstants.GetM(9) + "  " + B("IT730000003.JPG"), Text(smooth, "TBXMessages"));
+
+            Click(main, "convertToPositiveToolStripMenuItem");
+            ConvertNtoP convert = ConvertNtoP.actInstance;
+            Directory.CreateDirectory(C("IT730000003.JPG"));
+            SetText(convert, "TBXFirstImg", FramePath(1));
+            SetText(convert, "TBXLastImg", FramePath(3));
+            Click(convert, "BTNConvAll");
+            Assert.True(File.Exists(C("IT730000001.JPG")));
+            Assert.Contains("Exception", Text(convert, "TBXMessages"));
             main.Dispose();
         }
 
