@@ -115,7 +115,8 @@ namespace CineFrameCleaner
         public static string imageViewer;
         public static Rectangle WorkArea;
         public static Rectangle screenDimension;
-        public static System.Globalization.CultureInfo invC;
+        // The similarity values are written with a point, whatever the culture of the machine.
+        public static System.Globalization.CultureInfo invC = System.Globalization.CultureInfo.InvariantCulture;
         public static int workWidth;
         public static int compWidth;
         public static CineFrameCleaner actInstance;
@@ -388,7 +389,7 @@ namespace CineFrameCleaner
             {
                 templSensitivS = "0.950";
             }
-            templSensitiv = (float)Convert.ToDouble(templSensitivS);
+            templSensitiv = (float)Convert.ToDouble(templSensitivS, invC);
             theINITValues.SetINIParmS("tmplSens", templSensitivS);
             theINITValues.SaveINIParms();
             TBXActSensLow.Text = templSensL;
@@ -1356,7 +1357,7 @@ namespace CineFrameCleaner
             int aLen = 0;
           string aActL="";
           string actSens = this.TBXActSensLow.Text;
-          templSensLD = Convert.ToDouble(actSens);
+          templSensLD = Convert.ToDouble(actSens, invC);
           // The upper limit is 0.999. The text is padded and cut to five characters. Example: 0.9
           // becomes "0.900".
           if (templSensLD >= 0.99)
@@ -1367,7 +1368,7 @@ namespace CineFrameCleaner
           {
               templSensLD += 0.01;
           }
-          actSens = templSensLD.ToString();
+          actSens = templSensLD.ToString(invC);
           aLen = actSens.Length;
           if (aLen < 5)
           {
@@ -1383,7 +1384,7 @@ namespace CineFrameCleaner
             int aLen = 0;
             string aActL = "";
             string actSens = this.TBXActSensLow.Text;
-            templSensLD = Convert.ToDouble(actSens);
+            templSensLD = Convert.ToDouble(actSens, invC);
             // The lower limit is 0.85, the same value as the default of templSensLD.
             if (templSensLD <= 0.85)
             {
@@ -1394,7 +1395,7 @@ namespace CineFrameCleaner
                 templSensLD -= 0.01;
             }
 
-            actSens = templSensLD.ToString();
+            actSens = templSensLD.ToString(invC);
             aLen = actSens.Length;
             if (aLen < 5)
             {

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -181,18 +183,28 @@ namespace CineFrameCleaner.Tests
         [Fact]
         public void SimilarityLimitStepsBetween085And0999()
         {
-            CineFrameCleaner main = NewMain();
-            Click(main, "BTNMinus");
-            Assert.Equal("0.850", Text(main, "TBXActSensLow"));
-            Click(main, "BTNPlus");
-            Assert.Equal("0.860", Text(main, "TBXActSensLow"));
-            SetText(main, "TBXActSensLow", "0.990");
-            Click(main, "BTNPlus");
-            Assert.Equal("0.999", Text(main, "TBXActSensLow"));
-            Click(main, "BTNPlus");
-            Assert.Equal("0.999", Text(main, "TBXActSensLow"));
-            Assert.Equal(0.999, main.templSensLD);
-            main.Dispose();
+            // The steps are the same on a machine with a decimal comma.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                CineFrameCleaner main = NewMain();
+                Click(main, "BTNMinus");
+                Assert.Equal("0.850", Text(main, "TBXActSensLow"));
+                Click(main, "BTNPlus");
+                Assert.Equal("0.860", Text(main, "TBXActSensLow"));
+                SetText(main, "TBXActSensLow", "0.990");
+                Click(main, "BTNPlus");
+                Assert.Equal("0.999", Text(main, "TBXActSensLow"));
+                Click(main, "BTNPlus");
+                Assert.Equal("0.999", Text(main, "TBXActSensLow"));
+                Assert.Equal(0.999, main.templSensLD);
+                main.Dispose();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
