@@ -261,6 +261,8 @@ namespace CineFrameCleaner
             }
             TBxJPGQual.Text = jpgQualityS;
             jpgQuality = (long)Convert.ToDouble(jpgQualityS);
+            // Checked and stored at start as when the box is left.
+            TBxJPGQual_Leave(this, EventArgs.Empty);
             EnableButtons();
             actGr = this.PBXActImg.CreateGraphics();
             prevGr = this.PBXPrevImg.CreateGraphics();
