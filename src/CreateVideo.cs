@@ -123,10 +123,12 @@ namespace CineFrameCleaner
         /// "&lt;dir&gt;\&lt;projId&gt;&lt;subDir&gt;%06d.png" -r 25
         /// "&lt;videoDir&gt;&lt;projId&gt;&lt;subDir&gt;.MP4"", the paths quoted as they may
         /// contain spaces. This runs only from the constructor
-        /// and on a type change, so edits to the rate or pattern fields apply only then.
+        /// and on a type change, so edits to the rate or pattern fields apply only then; the output
+        /// file takes the selected type.
         /// </summary>
         private void SetTemplateText()
         {
+            videoFile = TBXVideoOutputDir.Text.Trim() + projId + subDir + "." + videoType;
             stmtTemplate = " -r " + TBXInputFrameRate.Text.Trim()
                             + " -i " + dQ + TBXSrcImgDir.Text.Trim()
                             + bSl + projId + subDir.Trim()

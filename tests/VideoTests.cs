@@ -46,6 +46,10 @@ namespace CineFrameCleaner.Tests
             {
                 Assert.Equal("-y  -r 18 -i \"" + frames + Path.DirectorySeparatorChar + "IT730%06d.JPG\" -r 25 \"" + videos + "IT730.MP4\"",
                              Text(dialog, "TBXCmdTempl"));
+                ComboBox types = (ComboBox)Get(dialog, "COBVideoTypes");
+                types.SelectedItem = "MKV";
+                Assert.EndsWith(videos + "IT730.MKV\"", Text(dialog, "TBXCmdTempl"));
+                types.SelectedItem = "MP4";
                 Click(dialog, "BTNRun");
                 Assert.True(new FileInfo(videos + "IT730.MP4").Length > 0);
                 Assert.True(((Button)Get(dialog, "BTNStabilize")).Enabled);
