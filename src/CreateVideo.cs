@@ -122,9 +122,8 @@ namespace CineFrameCleaner
         /// input frame rate and the -r after it sets the output rate. Example: "-y -r 18 -i
         /// "&lt;dir&gt;\&lt;projId&gt;&lt;subDir&gt;%06d.png" -r 25
         /// "&lt;videoDir&gt;&lt;projId&gt;&lt;subDir&gt;.MP4"", the paths quoted as they may
-        /// contain spaces. This runs only from the constructor
-        /// and on a type change, so edits to the rate or pattern fields apply only then; the output
-        /// file takes the selected type.
+        /// contain spaces. This runs only from the constructor and on a type change, so edits to
+        /// the rate or pattern fields apply only then; the output file takes the selected type.
         /// </summary>
         private void SetTemplateText()
         {
