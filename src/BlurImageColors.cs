@@ -135,13 +135,13 @@ namespace CineFrameCleaner
             string folderPath = smoothedImageFolder + nameID;
             // The extension, including its dot, comes from the first image and is reused for every
             // source and destination name.
-            string extender = firstImgURL.Substring(endPos);
+            string theExtension = firstImgURL.Substring(endPos);
 
             // New image URL
-            destURL = folderPath + imgNumber + extender; 
+            destURL = folderPath + imgNumber + theExtension; 
             
             // Source image URL
-            srcURL = actPrefix + nameID + imgNumber + extender;
+            srcURL = actPrefix + nameID + imgNumber + theExtension;
 
             return destURL;
         }

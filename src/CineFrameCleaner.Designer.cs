@@ -429,7 +429,7 @@ namespace CineFrameCleaner
             this.FFMPEGVideoCreationToolStripMenuItem.Name = "FFMPEGVideoCreationToolStripMenuItem";
             this.FFMPEGVideoCreationToolStripMenuItem.Size = new System.Drawing.Size(233, 22);
             this.FFMPEGVideoCreationToolStripMenuItem.Text = "FFMPEG video creation";
-            this.FFMPEGVideoCreationToolStripMenuItem.Click += new System.EventHandler(this.FFMPEGVidoeCreationToolStripMenuItem_Click);
+            this.FFMPEGVideoCreationToolStripMenuItem.Click += new System.EventHandler(this.FFMPEGVideoCreationToolStripMenuItem_Click);
             // 
             // smoothImageColorsToolStripMenuItem
             // 

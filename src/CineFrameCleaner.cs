@@ -136,7 +136,7 @@ namespace CineFrameCleaner
         public Size templateSizeS;
 
         public Point templCenter = Point.Empty;
-        public Point templURCorner = Point.Empty;
+        public Point templULCorner = Point.Empty;
 
         public Rectangle bestFitRectO = new Rectangle(0, 0, 0, 0);
         public Rectangle bestFitRectS = new Rectangle(0, 0, 0, 0);
@@ -765,17 +765,15 @@ namespace CineFrameCleaner
         {
             bool isEx = false;
             int aVal = 0;       // new int value to fill
-            string aStrO = "";  // the number part of old file name with 6 digits
+            string aStrO = "";  // the character before the number and the 6 digits of the old file name
             string aStrN = "";  // the number part of new file name with 6 digits
-            string aPart = "";  // the base path of the frame images
-            string sixCplx = "000000"; // 6 zero's as string
+            string aPart = "";  // the character before the 6 digits
             string newURL = aBaseURL;
             string sharedPart = "";
 
             int aLen = -1;   // filename length
-            string baseFileName = ""; // the name part of the active input file
-            string aStr1 = ""; // the numbers part of the name, as read
-            int old_aVal = -1;  // the integer version of aStr1
+            string oldNoStr = ""; // the 6 digits of the active input file name
+            int old_aVal = -1;  // the integer version of oldNoStr
             try
             {
                 aLen = aBaseURL.Length;
@@ -783,10 +781,10 @@ namespace CineFrameCleaner
                 // such as ".JPG". Example: "IT730000303.JPG" gives the digits "000303" and the
                 // character "0" just before them.
                 aPart = aBaseURL.Substring(aLen - 11, 1);
-                baseFileName = aBaseURL.Substring(aLen - 10, 6);
+                oldNoStr = aBaseURL.Substring(aLen - 10, 6);
                 // A name that is too short or not numeric throws here. The method then returns an
                 // empty string, which the callers treat as having no neighbour.
-                old_aVal = Convert.ToInt32(baseFileName);
+                old_aVal = Convert.ToInt32(oldNoStr);
             }
             catch (Exception)
             {
@@ -795,8 +793,8 @@ namespace CineFrameCleaner
                 newURL = "";
             }
 
-            string aALen = "";
-            int aL = -1;
+            string aValStr = "";
+            int aValLen = -1;
             if (isEx == false)
             {// we can continue
                 // Frame number 0 maps to 1 whatever dir is, and the previous-frame button is
@@ -811,14 +809,14 @@ namespace CineFrameCleaner
                     aVal = 1;
                     this.BTNPreceedingFrame.Enabled = false;
                 }
-                aALen = Convert.ToString(aVal).Trim();
-                aL = aALen.Length;
-                int diff = 6 - aL;
+                aValStr = Convert.ToString(aVal).Trim();
+                aValLen = aValStr.Length;
+                int diff = 6 - aValLen;
 
-                aStrO = aPart + baseFileName;
+                aStrO = aPart + oldNoStr;
                 // The new number is padded with leading zeros back to six digits. Example: 303 + 1
                 // gives "000304".
-                aStrN = sixCplx.Substring(0, diff) + Convert.ToString(aVal).Trim();
+                aStrN = sixZeros.Substring(0, diff) + Convert.ToString(aVal).Trim();
 
                 sharedPart = aPart + aStrN;
 
@@ -1151,7 +1149,7 @@ namespace CineFrameCleaner
             templateRectO = new Rectangle((activeFrame.actFrameOrg.Width / 2) - (templateWidth / 2), (activeFrame.actFrameOrg.Height / 2) - (templateHeight / 2), templateWidth, templateHeight);
             Accord.Imaging.Filters.Crop cropFilter = new Accord.Imaging.Filters.Crop(templateRectO);
             templateBitmap = cropFilter.Apply(activeFrame.actFrameOrg);
-            templURCorner = new Point(templateRectO.X, templateRectO.Y);
+            templULCorner = new Point(templateRectO.X, templateRectO.Y);
             this.aMsg = theConstants.GetM(63);
             RedrawPane(nextFrame, null, null, this.colorSourceImg);
         }
@@ -1606,7 +1604,7 @@ namespace CineFrameCleaner
             cropFilterSA = new Crop(rectangleSA);
             Accord.Imaging.Filters.Crop cropFilter = new Accord.Imaging.Filters.Crop(aTemplRect);
             templateBitmap = cropFilter.Apply(srcImg);
-            templURCorner = new Point(aTemplRect.X, aTemplRect.Y);
+            templULCorner = new Point(aTemplRect.X, aTemplRect.Y);
         }
 
         /// <summary>
@@ -1627,7 +1625,7 @@ namespace CineFrameCleaner
             {
                 srcBMP = activeFrame.follFrameOrg;
             }
-            aMatchRect = UseExhaustiveTemplateMatching(srcBMP, templateBitmap, templURCorner);
+            aMatchRect = UseExhaustiveTemplateMatching(srcBMP, templateBitmap, templULCorner);
             // Height is the similarity in percent as set by UseExhaustiveTemplateMatching. Below
             // 86, the template is matched a second time against the other neighbour frame.
             if (aMatchRect.Height < 86)
@@ -1653,7 +1651,7 @@ namespace CineFrameCleaner
                     srcBMP = activeFrame.prevFrameOrg;
                 }
                 shift = new Point(0, 0);
-                aMatchRect = UseExhaustiveTemplateMatching(srcBMP, templateBitmap, templURCorner);
+                aMatchRect = UseExhaustiveTemplateMatching(srcBMP, templateBitmap, templULCorner);
                 // The shift is the template position in the active frame minus the match position
                 // in the neighbour. Example: a template at (440,330) found at (436,333) gives a
                 // shift of (4,-3).
@@ -2047,7 +2045,7 @@ namespace CineFrameCleaner
 
         public void CreateAVSFile_Click(object sender, EventArgs e)
         {
-            string aAVSFile = "";
+            string aAVSFile = " ";
             string avsActFURL = "";
             string aFName = "";
             string aVidFolder = "";
@@ -2058,9 +2056,8 @@ namespace CineFrameCleaner
             int ind3 = 0;
             string[] filesInFrameFolder;
             int noFFILes;
-            string mfc="0";
-            string mrc="not specified";
-            string mfc1=" ";
+            string noFFilesS="0";
+            string avsStmt="not specified";
             string aVDir = "";
             avsActFURL = theINITValues.GetINIParmS("actURL");
             if (avsActFURL.Length < 1)
@@ -2081,7 +2078,7 @@ namespace CineFrameCleaner
                 fNameNoSN = avsActFURL.Substring(ind2 - 13, 4);
                 aSN = avsActFURL.Substring(ind2 - 1, 1);
                 ind3 = avsActFURL.LastIndexOf(".");
-                mrc = avsActFURL.Substring(ind3 + 1);
+                avsStmt = avsActFURL.Substring(ind3 + 1);
                 if (!Directory.Exists(aVidFolder))
                 {
                     Directory.CreateDirectory(aVidFolder);
@@ -2098,21 +2095,21 @@ namespace CineFrameCleaner
                     {
                         noFFILes = this.fileCount;
                     }
-                    mfc = Convert.ToString(noFFILes);
+                    noFFilesS = Convert.ToString(noFFILes);
                     // The AviSynth ImageSource pattern uses %06d to match the six-digit frame
                     // numbers. The frame rate is fixed at 18 fps.
-                    mrc = "ImageSource(" + dQ + aVDir + fNameNoSN + aSN.Trim() + "%06d." + mrc.ToUpper() + dQ + ", start = 0, end = " + mfc + ", fps = 18, use_DevIL = false)";
-                    mfc1 = fNameNoSN + "_" + aSN + ".avs";
+                    avsStmt = "ImageSource(" + dQ + aVDir + fNameNoSN + aSN.Trim() + "%06d." + avsStmt.ToUpper() + dQ + ", start = 0, end = " + noFFilesS + ", fps = 18, use_DevIL = false)";
+                    aAVSFile = fNameNoSN + "_" + aSN + ".avs";
                  }
                 else{
                     this.SetText(theConstants.GetM(34).Replace("&1",aVDir));
                 }
 
                     using (StreamWriter outputFile =
-                    new StreamWriter(aVidFolder + mfc1, false))
+                    new StreamWriter(aVidFolder + aAVSFile, false))
                     {
-                        outputFile.WriteLine(mrc);
-                        this.SetText(theConstants.GetM(35) + dQ + mrc + dQ);
+                        outputFile.WriteLine(avsStmt);
+                        this.SetText(theConstants.GetM(35) + dQ + avsStmt + dQ);
                     }
             }
         }
@@ -2125,7 +2122,7 @@ namespace CineFrameCleaner
         {
         }
 
-        public void FFMPEGVidoeCreationToolStripMenuItem_Click(object sender, System.EventArgs e)
+        public void FFMPEGVideoCreationToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             CreateVideo cVDiag = new CreateVideo(installationFolder, this.activeFrame.actFrameURL);
             cVDiag.ShowDialog();
@@ -2212,8 +2209,8 @@ namespace CineFrameCleaner
             {
                 int ind = activeFrame.actFrameURL.LastIndexOf(bSl) + 1;
                 actualImageFolder = activeFrame.actFrameURL.Substring(0, ind);
-                ConvertNtoP convertNouP = new ConvertNtoP(this);
-                convertNouP.Show();
+                ConvertNtoP theConvCls = new ConvertNtoP(this);
+                theConvCls.Show();
             }
         }
     }

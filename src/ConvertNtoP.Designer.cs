@@ -84,7 +84,7 @@ namespace CineFrameCleaner
             this.BTNConvSingle.TabIndex = 25;
             this.BTNConvSingle.Text = "conv single image";
             this.BTNConvSingle.UseVisualStyleBackColor = true;
-            this.BTNConvSingle.Click += new System.EventHandler(this.BTNBlurSingle_Click);
+            this.BTNConvSingle.Click += new System.EventHandler(this.BTNConvSingle_Click);
             // 
             // BTNSearchS
             // 

@@ -89,7 +89,7 @@ namespace CineFrameCleaner
             TBXFirstImg.Text = firstImgURL;
         }
 
-        private void BTNBlurSingle_Click(object sender, EventArgs e)
+        private void BTNConvSingle_Click(object sender, EventArgs e)
         {
             singleImgURL = TBXSingleImg.Text.Trim();
             Bitmap aImage = new Bitmap(singleImgURL);
@@ -296,7 +296,7 @@ namespace CineFrameCleaner
         {
             Bitmap aImage = null;
             string theMessage = theConstants.GetC(119);
-            string blurURL;
+            string convURL;
             string imgNumber;
             int aLoop = 0;
             bool allSaved = true;
@@ -313,7 +313,7 @@ namespace CineFrameCleaner
                 // six digits.
                 imgNumber = "000000" + Convert.ToString(aLoop).Trim();
                 imgNumber = imgNumber.Substring(imgNumber.Length - 6);
-                blurURL = generateConvURL(imgNumber);
+                convURL = generateConvURL(imgNumber);
                 // A number missing from the sequence is skipped.
                 if (!File.Exists(srcURL))
                 {
@@ -321,16 +321,16 @@ namespace CineFrameCleaner
                 }
                 aImage = new Bitmap(srcURL);
 
-                ConvertImage(ref aImage, blurURL);
+                ConvertImage(ref aImage, convURL);
                 // The text of the first failed save stays in the message box.
-                if (!SaveAsJPGImage(aImage, blurURL, CineFrameCleaner.actInstance.jpgQuality))
+                if (!SaveAsJPGImage(aImage, convURL, CineFrameCleaner.actInstance.jpgQuality))
                 {
                     allSaved = false;
                 }
                 aImage.Dispose();
                 if (allSaved)
                 {
-                    TBXMessages.Text = theMessage + blurURL;
+                    TBXMessages.Text = theMessage + convURL;
                 }
             }
             if (allSaved)
@@ -345,11 +345,11 @@ namespace CineFrameCleaner
         /// </summary>
         private static void BTNShowConvDir_Click(object sender, EventArgs e)
         {
-            string runParms = CineFrameCleaner.theINITValues.GetINIParmS("imgViewer");
-            string iTxt = runParms.ToLower();
+            string imgViewer = CineFrameCleaner.theINITValues.GetINIParmS("imgViewer");
+            string imgViewerL = imgViewer.ToLower();
             // Only a path containing ".exe" is started, because UseShellExecute is false and the
             // file must be an executable.
-            if ((runParms.Length < 1) || (!iTxt.Contains(".exe")))
+            if ((imgViewer.Length < 1) || (!imgViewerL.Contains(".exe")))
             {
                 actInstance.TBXMessages.Text = CineFrameCleaner.theConstants.GetM(42);
                 return;
@@ -358,7 +358,7 @@ namespace CineFrameCleaner
             ProcessStartInfo theProcInfo = new ProcessStartInfo();
             theProcInfo.CreateNoWindow = false;
             theProcInfo.UseShellExecute = false;
-            theProcInfo.FileName = runParms;
+            theProcInfo.FileName = imgViewer;
             // The trailing backslash is trimmed so it cannot escape the closing quote on the
             // command line.
             theProcInfo.Arguments = "\"" + actInstance.convertedImageFolder.TrimEnd('\\') + "\"";

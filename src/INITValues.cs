@@ -111,17 +111,17 @@ namespace CineFrameCleaner
 
         public decimal GetINIParmD(string key)
         {
-            decimal returnDouble;
-            returnDouble = 0;
+            decimal returnDecimal;
+            returnDecimal = 0;
             string mString = GetINIParmS(key).Trim();
 
             // A missing key gives 0; a value is parsed with the culture in CineFrameCleaner.invC.
             if (mString.Length > 0)
             {
-                returnDouble = Convert.ToDecimal(mString, CineFrameCleaner.invC);
+                returnDecimal = Convert.ToDecimal(mString, CineFrameCleaner.invC);
             }
 
-            return returnDouble;
+            return returnDecimal;
         }
 
         public bool GetINIParmB(string key)
