@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CineFrameCleaner.Properties;
 using Accord.Imaging;
@@ -1082,7 +1081,6 @@ namespace CineFrameCleaner
         
         public void TestForUpdatesTSMI_Click(object sender, System.EventArgs e)
 		{
-            Char aChar = (Char)10;
             string aDocStr = "";
             WebClient webClient = new WebClient();
             string aURL = " https://updates.example/home/produkte/Version.txt ";
@@ -1090,7 +1088,6 @@ namespace CineFrameCleaner
             if (theINITValues.GetINIParmS("updateURL").Length > 0) { aURL = theINITValues.GetINIParmS("updateURL"); }
 
             int aV;
-            int noEOL;
             string newVersion = "";
             try{
                 aDocStr = "";
@@ -1099,7 +1096,6 @@ namespace CineFrameCleaner
                 // characters are then read, the same length as theVersion, for example "V 1.6
                 // 20200730".
                 aV = aDocStr.IndexOf("FrameCleaner:")+14;
-                noEOL = aDocStr.IndexOf(aChar, aV);
                 newVersion = aDocStr.Substring(aV, 14);
             }
             catch (Exception)
@@ -1267,7 +1263,7 @@ namespace CineFrameCleaner
             // Pixels whose difference exceeds 60 are counted as white.
             ThresholdedDifference diffFilter = new ThresholdedDifference(60);
             diffFilter.OverlayImage = overlayBMP;
-            Bitmap resultBMP = diffFilter.Apply(sourceBMP);
+            diffFilter.Apply(sourceBMP);
             return diffFilter.WhitePixelsCount;
         }
 
@@ -1679,32 +1675,17 @@ namespace CineFrameCleaner
         /// </summary>
         public Rectangle UseExhaustiveTemplateMatching(Bitmap compImage, Bitmap template, Point templPos)
         {
-            Rectangle compRect = rectangleSA;
             double savTS = 0.0d;
             int noMatches = 0;
             int compWidth = compImage.Width;
             int compHeight = compImage.Height;
             int templWidth = template.Width;
             int templHeight = template.Height;
-            Rectangle tS = new Rectangle((compWidth / 2) - ((3 * templWidth) / 2), (compHeight / 2) - ((3 * templHeight) / 2), 3 * templWidth, 3 * templHeight);
             Rectangle compareSmallRect = new Rectangle(0, 0, compWidth, compHeight);
             BitmapData bmpDataComp = compImage.LockBits(compareSmallRect, ImageLockMode.ReadWrite, compImage.PixelFormat);
 
-            IntPtr ptrFirstPixel = bmpDataComp.Scan0;
-            int stride1 = bmpDataComp.Stride;
-            int bytes = Math.Abs(stride1) * compHeight;
-            byte[] rgbValues = new byte[bytes];
-            int bytes_r = rectangleSA.Width * rectangleSA.Height*3;
-            byte[] rgbValues_r = new byte[bytes_r];
-            Marshal.Copy(ptrFirstPixel, rgbValues, 0, bytes);
-       
             Rectangle templSmallRect = new Rectangle(0, 0, templWidth, templHeight);
             BitmapData templateDataSmall = template.LockBits(templSmallRect, ImageLockMode.ReadWrite, template.PixelFormat);
-            IntPtr ptrFirstPixelT = templateDataSmall.Scan0;
-            int stride2 = templateDataSmall.Stride;
-            int bytesT = Math.Abs(stride2) * templHeight;
-            byte[] rgbValuesT = new byte[bytesT];
-            Marshal.Copy(ptrFirstPixel, rgbValues, 0, bytes);
             // The user's lower limit from the +/- buttons is read here. templSensitiv is then
             // reset to 0.99 for every call, so earlier runs do not carry over.
             savTS = templSensLD;
@@ -1779,28 +1760,12 @@ namespace CineFrameCleaner
 
         public void RedrawPane(string dir, List<Rectangle> colorSrc, List<Rectangle> colorTrg, string colSrc)
         {
-            Point shift = activeFrame.evalShiftCorner;
-            int wI = 0;
-            int hI = 0;
             int i = 0;
             Rectangle targetRect = new Rectangle(0,0,0,0);
-            Rectangle fromRect = new Rectangle(0,0,0,0);
-            Rectangle aCrop = new Rectangle(0, 0, 0, 0);
-            Rectangle bCrop = new Rectangle(0, 0, 0, 0);
-            if (activeFrame.actFrameOrg != null)
-            {
-                wI = activeFrame.actFrameOrg.Width;
-                hI = activeFrame.actFrameOrg.Height;
-            }
-            else
+            if (activeFrame.actFrameOrg == null)
             {
                 aMsg = theConstants.GetM(28);
-                // These sizes are used only when no frame is loaded.
-                wI = 960;
-                hI = 720;
             }
-            Point aMidImgCross = new Point(wI / 2, hI / 2);
-            Point aSearchTemplCross = new Point(templateRectO.X, templateRectO.Y);
 
             if (dir == "P")
             {
@@ -1892,9 +1857,6 @@ namespace CineFrameCleaner
             try
             {
                 Color[] pixelColorV = new Color[9];
-                int orgWidth=0;
-                int orgHeight=0;
-                float r = 0.0f;
                 int rSum = 0;
                 int gSum = 0;
                 int bSum = 0;
@@ -1910,8 +1872,6 @@ namespace CineFrameCleaner
                 int rY = 0;
                 int repX = 0;
                 int repY = 0;
-                int sX = 0;
-                int sY = 0;
 
                 // With no marked clean areas, the target bitmap is returned unchanged and
                 // noPixelsReplaced stays as it was.
@@ -1948,16 +1908,6 @@ namespace CineFrameCleaner
 
                     }
 
-                    orgWidth = srcBitmap.Width / 50;
-                    orgHeight = srcBitmap.Height / 50;
-                    try
-                    {
-                        r = (float)(caRectFull[i].Height / caRectFull[i].Width);
-                    }
-                    catch (Exception)
-                    {
-                        r = 1.0f;
-                    }
                     for (int x = lX; x < rX; x++)
                     {
                         for (int y = lY; y < rY; y++)
@@ -2026,7 +1976,7 @@ namespace CineFrameCleaner
                             // darker than the source. Example: 250,248,252 has grey 250, which is
                             // above 240. Both tests run, so one pixel can add 2 to
                             // noPixelsReplaced.
-                            if (((trgPixel.R + trgPixel.G + trgPixel.B) / 3) > minBrightnessI)
+                            if (aGrey > minBrightnessI)
                             {
                                 trgBitmap.SetPixel(x, y, Color.FromArgb(rSum, gSum, bSum));
                                 noPixelsReplaced += 1;

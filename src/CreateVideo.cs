@@ -355,7 +355,7 @@ namespace CineFrameCleaner
                 VideoLan.Arguments = dQ + parameters + dQ;
                 VideoLan.CreateNoWindow = false;
                 VideoLan.UseShellExecute = true;
-                Process playVideoLAN = Process.Start(VideoLan);
+                Process.Start(VideoLan);
                 Thread.Sleep(1000);
             }
             else
@@ -401,7 +401,6 @@ namespace CineFrameCleaner
             appId = theInstFolder + bSl + "FFMPEGbin" + bSl + "FFMPEG.exe";
             videoFileS = TBXVideoOutputDir.Text.Trim() + projId + subDir + "S." + videoType;
             FileInfo startFile = new FileInfo(appId);
-            FileInfo vidFileS = new FileInfo(videoFileS);
             start = DateTime.Now;
             if ( startFile.Exists )
             {
@@ -505,7 +504,6 @@ namespace CineFrameCleaner
                          + "PAUSE" + lineFeed
                          + "EXIT"
                 ;
-            FileInfo tFileInfo = new FileInfo(batFileName);
             if (File.Exists(batFileName))
             {
                 File.Delete( batFileName );

@@ -38,8 +38,6 @@ namespace CineFrameCleaner
 
         public void CreateINIFile(string aIniParmPath)
         {
-            FileInfo fileInfo = new FileInfo(aIniParmPath);
-
             // Opened to append, so existing text is kept.
             StreamWriter STWT = new StreamWriter(iniParmPath, true);
 
@@ -217,7 +215,7 @@ namespace CineFrameCleaner
         {
 
             string startSt, endSt, tempSt;
-            int Start, End , tempLength;
+            int Start, End;
 
             int iKey = theParmString.IndexOf(key);
 
@@ -226,7 +224,6 @@ namespace CineFrameCleaner
                 // Entries are stored as " key=value; ", so after the trim below the string for
                 // workDir alone reads "workDir=C:\x;".
                 tempSt = " " + key + "=" + aValue.Trim() + "; ";
-                tempLength = tempSt.Length;
                 theParmString = theParmString + tempSt;
                
             }
@@ -235,7 +232,6 @@ namespace CineFrameCleaner
                 Start = theParmString.IndexOf("=", iKey);//start of replaced
                 End = theParmString.IndexOf(";", Start);// end of replaced
                 tempSt = aValue.Trim();
-                tempLength = tempSt.Length;
                 // Keeps the text through '=' and from ';' on, so only the value is replaced.
                 startSt = theParmString.Substring(0, Start + 1);
                 endSt = theParmString.Substring(End);

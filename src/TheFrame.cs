@@ -218,10 +218,7 @@ namespace CineFrameCleaner
     // ---------------------------------------------------------------------------------
     public bool FileExists(string aURL)
     {
-      bool isThere = false;
-
-      isThere = File.Exists(aURL);
-      return isThere;
+      return File.Exists(aURL);
     }
     // ---------------------------------------------------------------------------------
     public Bitmap GetCompareFrameBitmap()
