@@ -629,7 +629,7 @@ namespace CineFrameCleaner
                             // the neighbour frame, so it can be drawn on that frame.
                             this.aCleanAreaOM = new Rectangle((aCleanAreaO.X - activeFrame.evalShiftCorner.X), (aCleanAreaO.Y - activeFrame.evalShiftCorner.Y), oWidth, oHeight);
                             caRectFullShift.Add(aCleanAreaOM);
-                            this.aCleanAreaSM = new Rectangle((int)(aCleanAreaOM.X / 2), (int)(aCleanAreaOM.Y / 2), (int)(aCleanAreaOM.Width / 2), (int)(aCleanAreaOM.Height / 2));
+                            this.aCleanAreaSM = new Rectangle(aCleanAreaOM.X / 2, aCleanAreaOM.Y / 2, aCleanAreaOM.Width / 2, aCleanAreaOM.Height / 2);
                             caRectHalfShift.Add(aCleanAreaOM);
 
                             this.caIndex = caRectFull.Count - 1;
@@ -920,8 +920,8 @@ namespace CineFrameCleaner
         /// </summary>
         public double SetShrinkRatio()
 		{
-            double aOW = (double)activeFrame.actFrameOrg.Width;
-            double aSW = (double)this.PBXActImg.Width;
+            double aOW = activeFrame.actFrameOrg.Width;
+            double aSW = this.PBXActImg.Width;
             shrinkRatio = aOW / aSW;
             return shrinkRatio;
 		}
@@ -1513,7 +1513,7 @@ namespace CineFrameCleaner
 
                     // This ratio maps original coordinates onto the 400-pixel neighbour panes.
                     // Example: 1600/400 gives 4.
-                    resizeRatio = (double)this.activeFrame.actFrameOrg.Width / (double)this.PBXPrevImg.Width;                           
+                    resizeRatio = (double)this.activeFrame.actFrameOrg.Width / this.PBXPrevImg.Width;                           
                     activeFrame.evalShiftCorner.X=0;
                     activeFrame.evalShiftCorner.Y=0;
  

@@ -132,7 +132,7 @@ namespace CineFrameCleaner
                     int bytesPerPixel = 0;
                     int bitsPerPixel = Image.GetPixelFormatSize(singleImg.PixelFormat);
 
-                    byte* ptrFirstPixel = (byte*)(void*)bitmapData.Scan0;
+                    byte* ptrFirstPixel = (byte*)bitmapData.Scan0;
                     if (singleImg.PixelFormat == PixelFormat.Format24bppRgb)
                     {
                         bytesPerPixel = 3;
