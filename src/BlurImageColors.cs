@@ -192,7 +192,7 @@ namespace CineFrameCleaner
             {
                 // Left-pads to six digits, so 42 becomes "000000042" and then "000042". Only the
                 // last six digits are kept.
-                imgCounter = "000000" +  Convert.ToString(actNumber).Trim();
+                imgCounter = CineFrameCleaner.sixZeros + Convert.ToString(actNumber).Trim();
                 imgCounter = imgCounter.Substring(imgCounter.Length - 6);
 
                 // This call also sets srcURL, so it must run before the Bitmap below is opened.
@@ -316,7 +316,7 @@ namespace CineFrameCleaner
                 startInfo.FileName = imgViewer;
                 // Quoted, as the folder may contain spaces; the trailing backslash is trimmed so it
                 // cannot escape the closing quote.
-                startInfo.Arguments = "\"" + actInstance.smoothedImageFolder.TrimEnd('\\') + "\"";
+                startInfo.Arguments = CineFrameCleaner.dQ + actInstance.smoothedImageFolder.TrimEnd('\\') + CineFrameCleaner.dQ;
                 startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 try
                 {

@@ -311,7 +311,7 @@ namespace CineFrameCleaner
             {
                 // Pads to six digits: 42 gives "000042". Values above 999999 keep only their last
                 // six digits.
-                imgNumber = "000000" + Convert.ToString(aLoop).Trim();
+                imgNumber = CineFrameCleaner.sixZeros + Convert.ToString(aLoop).Trim();
                 imgNumber = imgNumber.Substring(imgNumber.Length - 6);
                 convURL = generateConvURL(imgNumber);
                 // A number missing from the sequence is skipped.
@@ -361,7 +361,7 @@ namespace CineFrameCleaner
             theProcInfo.FileName = imgViewer;
             // The trailing backslash is trimmed so it cannot escape the closing quote on the
             // command line.
-            theProcInfo.Arguments = "\"" + actInstance.convertedImageFolder.TrimEnd('\\') + "\"";
+            theProcInfo.Arguments = CineFrameCleaner.dQ + actInstance.convertedImageFolder.TrimEnd('\\') + CineFrameCleaner.dQ;
             theProcInfo.WindowStyle = ProcessWindowStyle.Hidden;
             try
             {

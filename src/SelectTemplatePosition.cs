@@ -22,8 +22,8 @@ namespace CineFrameCleaner
 
             // The yellow marker is drawn on the reduced pane, so it is half the template size;
             // with an odd template width the integer division drops one pixel.
-            resWidth = templateWidth / 2;
-            resHeight = templateHeight / 2;
+            resWidth = templateWidth / resizeFactorI;
+            resHeight = templateHeight / resizeFactorI;
             // Half the marker size, used to centre the marker on the click point; a 100x60
             // template gives a 50x30 marker shifted by 25 and 15.
             shiftHor = resWidth / 2;
