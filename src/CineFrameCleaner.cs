@@ -1857,9 +1857,9 @@ namespace CineFrameCleaner
             try
             {
                 Color[] pixelColorV = new Color[9];
-                int rSum = 0;
-                int gSum = 0;
-                int bSum = 0;
+                int rMean = 0;
+                int gMean = 0;
+                int bMean = 0;
                 int aGrey = 0;
                 int rDiff = 0;
                 int gDiff = 0;
@@ -1951,24 +1951,24 @@ namespace CineFrameCleaner
                             // source pixel. Example: nine R values summing to 1262 give 1262/9 =
                             // 140. Averaging over the block stops a single noisy source pixel from
                             // being copied in.
-                            rSum = (pixelColorV[0].R + pixelColorV[1].R + pixelColorV[2].R + pixelColorV[3].R + pixelColorV[4].R + pixelColorV[5].R + pixelColorV[6].R + pixelColorV[7].R + pixelColorV[8].R) / 9;
-                            gSum = (pixelColorV[0].G + pixelColorV[1].G + pixelColorV[2].G + pixelColorV[3].G + pixelColorV[4].G + pixelColorV[5].G + pixelColorV[6].G + pixelColorV[7].G + pixelColorV[8].G) / 9;
-                            bSum = (pixelColorV[0].B + pixelColorV[1].B + pixelColorV[2].B + pixelColorV[3].B + pixelColorV[4].B + pixelColorV[5].B + pixelColorV[6].B + pixelColorV[7].B + pixelColorV[8].B) / 9;
+                            rMean = (pixelColorV[0].R + pixelColorV[1].R + pixelColorV[2].R + pixelColorV[3].R + pixelColorV[4].R + pixelColorV[5].R + pixelColorV[6].R + pixelColorV[7].R + pixelColorV[8].R) / 9;
+                            gMean = (pixelColorV[0].G + pixelColorV[1].G + pixelColorV[2].G + pixelColorV[3].G + pixelColorV[4].G + pixelColorV[5].G + pixelColorV[6].G + pixelColorV[7].G + pixelColorV[8].G) / 9;
+                            bMean = (pixelColorV[0].B + pixelColorV[1].B + pixelColorV[2].B + pixelColorV[3].B + pixelColorV[4].B + pixelColorV[5].B + pixelColorV[6].B + pixelColorV[7].B + pixelColorV[8].B) / 9;
 
                             aGrey = (trgPixel.R + trgPixel.G + trgPixel.B)/3;
-                            rDiff = Math.Abs(trgPixel.R - rSum);
-                            gDiff = Math.Abs(trgPixel.G - gSum);
-                            bDiff = Math.Abs(trgPixel.B - bSum);
+                            rDiff = Math.Abs(trgPixel.R - rMean);
+                            gDiff = Math.Abs(trgPixel.G - gMean);
+                            bDiff = Math.Abs(trgPixel.B - bMean);
                             // A pixel counts as damage when any channel is darker than the
                             // matching channel of the neighbour mean by more than maxColDiffI.
                             // Example: target R=100, mean R=140 and maxColDiffI=3 give rDiff=40,
                             // so the pixel is replaced. A brighter pixel is never replaced by this
                             // test.
-                            if (((trgPixel.R < rSum && rDiff > maxColDiffI) ||
-                                 (trgPixel.G < gSum && gDiff > maxColDiffI) ||
-                                 (trgPixel.B < bSum && bDiff > maxColDiffI)))
+                            if (((trgPixel.R < rMean && rDiff > maxColDiffI) ||
+                                 (trgPixel.G < gMean && gDiff > maxColDiffI) ||
+                                 (trgPixel.B < bMean && bDiff > maxColDiffI)))
                             {
-                                trgBitmap.SetPixel(x, y, Color.FromArgb(rSum, gSum, bSum));
+                                trgBitmap.SetPixel(x, y, Color.FromArgb(rMean, gMean, bMean));
                                 noPixelsReplaced += 1;
                             }
                             // This second test catches bright specks. A pixel whose grey level
@@ -1978,7 +1978,7 @@ namespace CineFrameCleaner
                             // noPixelsReplaced.
                             if (aGrey > minBrightnessI)
                             {
-                                trgBitmap.SetPixel(x, y, Color.FromArgb(rSum, gSum, bSum));
+                                trgBitmap.SetPixel(x, y, Color.FromArgb(rMean, gMean, bMean));
                                 noPixelsReplaced += 1;
                             }
                         }
